@@ -15,6 +15,7 @@ public static class Hra {
 
 	/// <summary>Loads the scene and runs Start, then any scene that a Start asked for.</summary>
 	public static void nacti (string scena) {
+		Application.quit = false;
 		Application.levelToLoad = scena;
 		dokonci();
 	}
