@@ -8,13 +8,13 @@ public class generator : MonoBehaviour {
 		// Index 0 is never filled or shuffled; level 1 swaps only indices 1..44.
 		for(int g = 1; g < 45; g ++) { // numbers 1 through 45 or so
 			string temp = texts[ g ];
-			// j runs from g to 89, so every slot still ahead can be picked.
-			int j = Random.Range( g , texts.Length );
+			// j runs from g to 44, so the first floor keeps the numbers 1..44.
+			int j = Random.Range( g , 45 );
 			texts[ g ] = texts[ j ];
 			texts[ j ] = temp;
-			// The object named by the new texts[g] gets the value just swapped to j.
-			p1 = GameObject.Find ("" + texts [g]).GetComponent<TextMesh> ();
-			p1.text =  texts[ j ];
+			// Door g gets the value that now stays at g.
+			p1 = GameObject.Find ("" + g).GetComponent<TextMesh> ();
+			p1.text =  texts[ g ];
 		}
 		
 	}
@@ -24,8 +24,8 @@ public class generator : MonoBehaviour {
 			int j = Random.Range( g , texts.Length );
 			texts[ g ] = texts[ j ];
 			texts[ j ] = temp;
-			p1 = GameObject.Find ("" + texts [g]).GetComponent<TextMesh> ();
-			p1.text =  texts[ j ];
+			p1 = GameObject.Find ("" + g).GetComponent<TextMesh> ();
+			p1.text =  texts[ g ];
 		}
 		
 	}
@@ -44,7 +44,7 @@ public class generator : MonoBehaviour {
 				}
 				
 
-		jak = PlayerPrefs.GetInt("level",1);
+		jak = PlayerPrefs.GetInt("levels",1);
 				if(jak == 1)
 				{
 					zamichej1(st);

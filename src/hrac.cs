@@ -167,10 +167,8 @@ public class hrac : MonoBehaviour {
 					
 					if(xLevel==11){
 						deaktivace();
-						// Level 11 saves "kancl" as the level name but loads the obyvak scene, so
-						// that scene will start with the kancl text and time.
 						PlayerPrefs.SetInt("levels",22);
-						PlayerPrefs.SetString("level","kancl");
+						PlayerPrefs.SetString("level","obyvak");
 						Application.LoadLevel("obyvak");
 					}
 					
@@ -402,9 +400,7 @@ public class hrac : MonoBehaviour {
 		if(bb==0){
 			GameObject.Find("Cocoon").GetComponent<AudioSource>().Stop();}
 		
-		// The default here is "trenik", which matches no case in pLevel or deaktivace, so with no
-		// saved level no text or time is set.
-		levl = PlayerPrefs.GetString("level","trenik");
+		levl = PlayerPrefs.GetString("level","trenink");
 		jazyk = PlayerPrefs.GetInt("Jazyk",0);
 		
 		ZmenaJazyka();

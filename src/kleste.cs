@@ -12,6 +12,8 @@ public class kleste : MonoBehaviour {
 	}
 	
 	void OnMouseDown(){
+		if (gameObject.name == "kleste")
+			GameObject.Find("kamera_hrac").SendMessage("cvak");
 		GameObject.Find("kufr").GetComponent<GUITexture>().enabled=false;
 		GameObject.Find("kkleste").GetComponent<GUITexture>().enabled=false;
 		GameObject.Find("kdetektor").GetComponent<GUITexture>().enabled=false;

@@ -36,6 +36,10 @@ public class kliknuto : MonoBehaviour {
 					if(co == "naslapna"){
 						GameObject.Find("hrac").SendMessage("dotazNaslapna");
 					}
+					if(co == "kleste" || co == "panel" || co == "detektor"){
+						PlayerPrefs.SetInt(co,1);
+						gameObject.SetActive(false);
+					}
 				}else{
 					animovat=0;
 					

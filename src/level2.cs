@@ -54,13 +54,12 @@ public class level2 : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Score to stars: 1 to 18 gives 1, 20 to 29 gives 2, and above 29 gives 3. Exactly 19 matches
-	/// no range and gives 0, as does 0 or less.
+	/// Score to stars: 1 to 19 gives 1, 20 to 29 gives 2, and above 29 gives 3; 0 or less gives 0.
 	/// </summary>
 	void hvezda(int x)
 	{
 		int a = 0;
-		if (x > 0 & x < 19)
+		if (x > 0 & x < 20)
 			a = 1;
 		if (x > 29)
 			a = 3;
@@ -71,7 +70,7 @@ public class level2 : MonoBehaviour {
 	void hvezda2(int x)
 	{
 		int a = 0;
-		if (x > 0 & x < 19)
+		if (x > 0 & x < 20)
 			a = 1;
 		if (x > 29)
 			a = 3;
