@@ -37,7 +37,7 @@ public class kolize : MonoBehaviour {
 		}
 		// Cutting dFialova at step 2 defuses and disables every remaining wire collider so no
 		// later cut can explode.
-		if(co == "dFialova"){
+		if(co == "dFialova" && postup < 3){
 			if(postup == 2){
 				GameObject.Find("dFialova").GetComponent<Renderer>().enabled =false;
 				GameObject.Find("kdynamit_drat").SendMessage("nastav",-1);
@@ -46,6 +46,7 @@ public class kolize : MonoBehaviour {
 				GameObject.Find("dModra").GetComponent<Collider>().enabled=false;
 				GameObject.Find("dCerna").GetComponent<Collider>().enabled=false;
 				GameObject.Find("dFialova").GetComponent<Collider>().enabled=false;
+				GameObject.Find("dCervena").GetComponent<Collider>().enabled=false;
 				postup ++;
 			}else{
 				srac.SendMessage("xboom");

@@ -181,6 +181,10 @@ public class Prace : HraTest {
 		strihni("dFialova");
 		Assert.Contains("\"OK - ", ukaz("_text"));
 		Assert.Contains("\"--\"", ukaz("dynamit_drat_displej"));
+		// Cutting again once defused, at the cut violet wire or the red one, sets nothing off.
+		dal("click kleste");
+		strihni("dCervena");
+		Assert.Contains("Camera enabled depth 0 ", ukaz("kamera_hrac"));
 	}
 
 	[Fact]

@@ -41,6 +41,7 @@ public class Pravidla : HraTest {
 		Assert.Contains("scene obyvak", v);
 		Assert.Contains("levels=22", v);
 		Assert.Contains("\"Find and defuse of the bomb in the Room\"", ukaz("_text"));
+		Assert.Contains("c22=", dal("wait 0.1", "click naslapna", "prefs"));
 	}
 
 	[Fact]
