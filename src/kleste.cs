@@ -5,7 +5,7 @@ using UnityEngine;
 /// tool.
 /// </summary>
 public class kleste : MonoBehaviour {
-	private render dino;
+	private Renderer dino;
 	
 	void Start () {
 		
