@@ -20,7 +20,7 @@ public class dynamit_drat : MonoBehaviour {
 			aktivace=0;
 			GameObject.Find("dynamit_drat_displej").GetComponent<TextMesh>().text ="--";
 		}
-		GameObject.Find("_odpocet").guiText.text =("00.00");
+		GameObject.Find("_odpocet").guiText.text ="00.00";
 	}
 	
 	void Start () {
